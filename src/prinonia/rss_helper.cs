@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Xml;
+using System.Windows.Forms;
+
+namespace prinonia
+{
+    /// <summary>
+    /// Reads the RSS feed at the configured URL into two parallel lists of item titles and item
+    /// links.
+    /// </summary>
+    class rss_helper
+    {
+        string URLstring { get; set; }
+        public string rssTitle { get; set; }
+        public string rssLink { get; set; }
+        public ArrayList rssTitleArray { get; set; }
+        public ArrayList rssLinkArray { get; set; }
+
+        public rss_helper()
+        {
+            URLstring = String.Empty;
+            rssTitle = String.Empty;
+            rssLink = String.Empty;
+            rssTitleArray = new ArrayList();
+            rssLinkArray = new ArrayList();
+        }
+
+        public void getRssFeed()
+        {
+            URLstring = Properties.Settings.Default.rssURL;
+
+            // Both lists are emptied first so that a repeated call replaces the previous feed
+            // instead of appending to it.
+            rssTitleArray.Clear();
+            rssLinkArray.Clear();
+
+            string nothing = "";
+            using (XmlTextReader controlReader = new XmlTextReader(URLstring))
+            {
+                // A null resolver stops the reader from fetching any external DTDs or entities
+                // that the feed refers to.
+                controlReader.XmlResolver = null;
+                while (controlReader.Read())
+                {
+                    // Reading stops at the first self-closing element anywhere in the document, so
+                    // items that come after it are never collected.
+                    if (controlReader.IsEmptyElement)
+                    {
+                        break;
+                    }
+                    if (controlReader.IsStartElement() && controlReader.Name == "item")
+                    {
+                        // This inner loop walks the nodes of one item until its closing tag.
+                        // Titles and links are added only as they appear, so an item with no link
+                        // leaves the two lists at different lengths and out of step by index.
+                        while (controlReader.Read())
+                        {
+                            if (controlReader.Name == "title")
+                            {
+                                rssTitle = controlReader.ReadString();
+                                // Line breaks are removed so that each title fits on a single menu
+                                // or tooltip line.
+                                rssTitle = rssTitle.Replace("\r\n", nothing); rssTitle = rssTitle.Replace("\n", nothing); rssTitle = rssTitle.Replace("\r", nothing);
+                                rssTitleArray.Add(rssTitle);
+                            }
+                            else if (controlReader.Name == "link")
+                            {
+                                rssLink = controlReader.ReadString();
+                                rssLink = rssLink.Replace("\r\n", nothing); rssLink = rssLink.Replace(Environment.NewLine, nothing); rssLink = rssLink.Replace("\r", nothing);
+                                rssLinkArray.Add(rssLink);
+
+                            }
+                            else if (controlReader.Name == "item" && controlReader.NodeType == XmlNodeType.EndElement)
+                            {
+                                break;
+                            }
+
+                        }
+
+                    }
+                }
+                if (controlReader != null) controlReader.Close();
+
+            }
+
+
+        }
+
+    }
+}
