@@ -203,6 +203,9 @@ namespace SHDocVw
 	public delegate void DWebBrowserEvents2_FileDownloadEventHandler([In] bool ActiveDocument, [In, Out] ref bool Cancel);
 
 	[ComVisible(false)]
+	public delegate void DWebBrowserEvents2_NewWindow3EventHandler([Out, In, MarshalAs(UnmanagedType.IDispatch)] ref object ppDisp, [In, Out] ref bool Cancel, [In] uint dwFlags, [In, MarshalAs(UnmanagedType.BStr)] string bstrUrlContext, [In, MarshalAs(UnmanagedType.BStr)] string bstrUrl);
+
+	[ComVisible(false)]
 	public delegate void DWebBrowserEvents2_NewProcessEventHandler([In] int lCauseFlag, [In, MarshalAs(UnmanagedType.IDispatch)] object pWB2, [In, Out] ref bool Cancel);
 
 	[ComVisible(false)]

@@ -265,7 +265,7 @@ namespace prinonia
             URLstring = Properties.Settings.Default.appPlayerUrl + temp_sid + Properties.Settings.Default.appPlayerUrlPost;
 
             // zapis sprawdzenie jaki wygląd zachować (Mini lub Full)
-            switch(Properties.Settings.Default.regArrVal[7])
+            switch(registryHelper.read_registry(Properties.Settings.Default.regArr[7]))
             {
                 case "full":
                     break;
@@ -1051,6 +1051,10 @@ namespace prinonia
         private void swfDelete()
         {
             string tempCache = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache).ToString();
+            if (tempCache == "")
+            {
+                return;
+            }
             // Deletes cached newPlayer*.swf files from all cache subfolders, so each run and each
             // station change fetches the player again.
             string[] fileArray = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache).ToString(), "newPlayer*.swf", SearchOption.AllDirectories);

@@ -43,11 +43,10 @@ namespace prinonia
                 controlReader.XmlResolver = null;
                 while (controlReader.Read())
                 {
-                    // Reading stops at the first self-closing element anywhere in the document, so
-                    // items that come after it are never collected.
+                    // Self-closing elements, such as a channel's atom:link, are passed over.
                     if (controlReader.IsEmptyElement)
                     {
-                        break;
+                        continue;
                     }
                     if (controlReader.IsStartElement() && controlReader.Name == "item")
                     {
