@@ -132,7 +132,7 @@ namespace prinonia
                     result = MessageBox.Show(message, caption, buttons);
                     if (result == DialogResult.OK)
                     {
-                        Application.Exit();
+                        Environment.Exit(0);
                     }
                 }
             }
