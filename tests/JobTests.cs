@@ -185,6 +185,38 @@ namespace prinonia.Tests
         }
 
         [Fact]
+        public void AboutWindowOpensAndClosingOnlyHidesIt()
+        {
+            main = ProgramDriver.StartMain();
+
+            main.Item<ToolStripMenuItem>("menuABOUT").PerformClick();
+
+            formABOUT about = formMAIN.about;
+            Assert.False(about.isSplash);
+            Assert.True(about.Visible);
+            about.Close();
+            Assert.False(about.Visible);
+            Assert.False(about.IsDisposed);
+            about.Dispose();
+            formMAIN.about = null;
+        }
+
+        [Fact]
+        public void TrayIconLeftClickHidesAndShowsTheWindow()
+        {
+            main = ProgramDriver.StartMain();
+            NotifyIcon tray = (NotifyIcon)typeof(formMAIN).GetField("trayIcon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            MethodInfo mouseDown = typeof(NotifyIcon).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            MouseEventArgs leftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+
+            mouseDown.Invoke(tray, new object[] { leftClick });
+            Assert.False(main.Visible);
+
+            mouseDown.Invoke(tray, new object[] { leftClick });
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
         public void ClosingTheWindowOnlyHidesIt()
         {
             main = ProgramDriver.StartMain();
