@@ -129,6 +129,8 @@ namespace prinonia
                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                     DialogResult result;
 
+                    // The splash is top-most and would cover the message, so it is closed first.
+                    about.Invoke(new System.EventHandler(about.KillMe));
                     result = MessageBox.Show(message, caption, buttons);
                     if (result == DialogResult.OK)
                     {
