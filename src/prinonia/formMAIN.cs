@@ -1059,7 +1059,7 @@ namespace prinonia
             }
             // Deletes cached newPlayer*.swf files from all cache subfolders, so each run and each
             // station change fetches the player again.
-            string[] fileArray = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache).ToString(), "newPlayer*.swf", SearchOption.AllDirectories);
+            string[] fileArray = Directory.GetFiles(tempCache, "newPlayer*.swf", SearchOption.AllDirectories);
             foreach (string threeOfMany in fileArray)
             {
                 System.IO.FileInfo newFile = new System.IO.FileInfo(threeOfMany);
