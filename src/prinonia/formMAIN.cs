@@ -144,6 +144,7 @@ namespace prinonia
         {
             if (wantsMinimizedWindow())
             {
+                formMAIN_Activated(this, e);
                 Visible = false;
                 WindowState = FormWindowState.Minimized;
             }
@@ -437,7 +438,7 @@ namespace prinonia
             // Marks the balloon as the update tip; the BalloonTipClicked handler opens the
             // download page only while this is true.
             isUpdateBalloonTip = true;
-            setBalloonTipUpdate();
+            Invoke(new MethodInvoker(setBalloonTipUpdate));
             clockAppUpdate.Dispose();
         }
 
@@ -714,7 +715,7 @@ namespace prinonia
             // Marks the current balloon as a song tip so clicking it does not open the update
             // page.
             isUpdateBalloonTip = false;
-            setBalloonArtistMsg();
+            Invoke(new MethodInvoker(setBalloonArtistMsg));
             clockTitleUpdate.Dispose();
         }
 
