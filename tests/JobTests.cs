@@ -98,6 +98,10 @@ namespace prinonia.Tests
             string cookie = File.ReadAllLines("cookies.txt").Last();
             Assert.StartsWith("http://www.radio-stream.example\tdalleren.favourite.stations.1\t243; Expires = ", cookie);
 
+            // A click in the player page whose favourites cookie can't be read keeps them.
+            typeof(formMAIN).GetMethod("doc_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            Assert.Equal("243", ProgramDriver.Stored(Settings.Default.regArr[6]));
+
             main.Stations().SelectedIndex = 0;
             ToolStripItem favourite = Assert.Single(favourites.DropDownItems.Cast<ToolStripItem>());
             Assert.Equal("RADIO BRIVARO MAXXX", favourite.Text);
@@ -147,6 +151,34 @@ namespace prinonia.Tests
 
             Assert.Equal("1.1.0", update.appVersionUp);
             Assert.NotEqual(Settings.Default.appVersion, update.appVersionUp);
+
+            string updateURL = Settings.Default.updateURL;
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "<update><notes/><version>1.0.0</version></update>");
+                Settings.Default["updateURL"] = file;
+                update.get_update_details();
+                Assert.Equal("1.0.0", update.appVersionUp);
+            }
+            finally
+            {
+                Settings.Default["updateURL"] = updateURL;
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PlayerTitleWithNoStationKeepsTheStation()
+        {
+            main = ProgramDriver.StartMain();
+            WebBrowser player = (WebBrowser)typeof(formMAIN).GetField("mmBrowser", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+
+            // Mono's browser has no engine: its title stays blank, as a page's does while it loads.
+            typeof(WebBrowser).GetMethod("OnDocumentTitleChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(player, new object[] { EventArgs.Empty });
+
+            Assert.Equal("RADIO BRIVARO FM", main.Stations().SelectedItem);
+            Assert.Equal("228", ProgramDriver.Stored(Settings.Default.regArr[4]));
         }
 
         [Fact]
@@ -182,6 +214,25 @@ namespace prinonia.Tests
             {
                 Assert.Null(key.GetValue(Settings.Default.appName));
             }
+
+            using (formSETTINGS settings = new formSETTINGS())
+            {
+                settings.Show();
+                CheckBox minimized = (CheckBox)settings.Controls["chckMinimized"];
+                minimized.Checked = true;
+                ((Button)settings.Controls["btn_Cnl"]).PerformClick();
+                Assert.False(settings.Visible);
+                settings.Show();
+                Assert.False(minimized.Checked); // the cancelled change is dropped
+                Assert.False(ClosingIsCancelled(settings, CloseReason.ApplicationExitCall));
+            }
+        }
+
+        private static bool ClosingIsCancelled(Form form, CloseReason reason)
+        {
+            FormClosingEventArgs closing = new FormClosingEventArgs(reason, false);
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { closing });
+            return closing.Cancel;
         }
 
         [Fact]
@@ -197,6 +248,7 @@ namespace prinonia.Tests
             about.Close();
             Assert.False(about.Visible);
             Assert.False(about.IsDisposed);
+            Assert.False(ClosingIsCancelled(about, CloseReason.WindowsShutDown));
             about.Dispose();
             formMAIN.about = null;
         }

@@ -1,11 +1,12 @@
 using System.Collections;
+using System.IO;
 using Xunit;
 using prinonia.Properties;
 
 namespace prinonia.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: the now-playing title, the tray text cut, the stored
+    /// The rules the jobs rest on: the station list, the now-playing title, the tray text cut, the stored
     /// favourites and defaults, and the news reader.
     /// </summary>
     public class RuleTests
@@ -77,6 +78,30 @@ namespace prinonia.Tests
             Assert.Equal("mini", registry.read_registry(Settings.Default.regArr[7]));
             Assert.Equal("none", registry.read_registry(Settings.Default.regArr[4]));
             Assert.Equal("false", registry.read_registry(Settings.Default.regArr[1]));
+        }
+
+        [Fact]
+        public void StationListPassesEmptyElementsAndKeepsIdsWithTheirNames()
+        {
+            string stationsURL = Settings.Default.stationsURL;
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "<stations><station id=\"228\"><name>A</name></station><station id=\"243\"/>" +
+                    "<station id=\"232\"></station><station id=\"251\"><name>D</name></station></stations>");
+                Settings.Default["stationsURL"] = file;
+                allstations_helper stations = new allstations_helper();
+
+                stations.get_station_details();
+
+                Assert.Equal(new ArrayList { "228", "251" }, stations.station_ids);
+                Assert.Equal(new ArrayList { "A", "D" }, stations.station_names);
+            }
+            finally
+            {
+                Settings.Default["stationsURL"] = stationsURL;
+                File.Delete(file);
+            }
         }
 
         [Fact]

@@ -35,22 +35,24 @@ namespace prinonia
 
                 while (controlReader.Read())
                 {
+                    // Self-closing elements, such as a station with no children, are passed over.
                     if (controlReader.IsEmptyElement)
                     {
-                        break;
+                        continue;
                     }
                     if (controlReader.IsStartElement() && controlReader.Name == "station")
                     {
                         // The id is taken from the attribute of the start tag before the inner
                         // loop moves the reader past it. A station without an id adds null.
-                        station_ids.Add(controlReader.GetAttribute("id"));
+                        string id = controlReader.GetAttribute("id");
                         while (controlReader.Read())
                         {
 
-                            // A station with no name element adds an id but no name, which shifts
-                            // every later name against its id.
+                            // The id is added together with its name, so a station with no name
+                            // element is left out and the two lists stay in step.
                             if (controlReader.Name == "name")
                             {
+                                station_ids.Add(id);
                                 station_names.Add(controlReader.ReadString());
                             }
                             else if (controlReader.Name == "station" && controlReader.NodeType == XmlNodeType.EndElement)

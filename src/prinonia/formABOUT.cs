@@ -111,6 +111,7 @@ namespace prinonia
             RectangleF rectPic = new RectangleF(p_x_pic, p_y_pic, bitPicCenter.Width, bitPicCenter.Height);
             // The logo rectangle serves as the clickable area for the website link stored at index
             // 3 of wwwAddressess.
+            if (rect_www_mm != null) rect_www_mm.Dispose();
             rect_www_mm = new System.Drawing.Drawing2D.GraphicsPath();
             rect_www_mm.AddRectangle(rectPic);
 
@@ -171,6 +172,7 @@ namespace prinonia
             Rectangle rect_app_l = new Rectangle(x_app_l, y_app_l, width_app_l, height_app_l);
 
             //path for hover
+            if (rect_www_app != null) rect_www_app.Dispose();
             rect_www_app = new GraphicsPath();
             rect_www_app.AddRectangle(rectStr_app);
 
@@ -207,6 +209,7 @@ namespace prinonia
             Rectangle rect_support_l = new Rectangle(x_support_l, y_support_l, width_support_l, height_support_l);
 
             //path for hover
+            if (rect_support != null) rect_support.Dispose();
             rect_support = new GraphicsPath();
             rect_support.AddRectangle(rectStr_email);
 
@@ -269,9 +272,11 @@ namespace prinonia
                 // In splash mode the form has no border, so a 1 px black frame is drawn around it.
                 ShowProgressStart(e);
 
-                e.Graphics.DrawRectangle(new Pen(Color.Black), 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
+                e.Graphics.DrawRectangle(Pens.Black, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             }
 
+            font_5.Dispose(); font_1.Dispose(); font_2.Dispose(); font_3.Dispose();
+            drawBrush_b.Dispose(); drawBrush_g.Dispose(); sFormat.Dispose(); bitPicCenter.Dispose();
         }
 
         //PAINT functions
@@ -388,8 +393,13 @@ namespace prinonia
 
         private void formABOUT_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
-            this.Hide();
+            // A close by the user only hides the form; an application exit or Windows shutdown
+            // closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
 
@@ -407,8 +417,8 @@ namespace prinonia
             if (osInfo.Platform == PlatformID.Win32Windows)
             {
                 //95 - version Minor = 0
-                //98 - version Minor = 10 and Revision HAS NOT "2222A"
-                //98SE - version Minor = 10 and Revision HAS "2222A"
+                //98 - version Minor = 10 and Build not 2222
+                //98SE - version Minor = 10 and Build 2222 ("2222A")
                 //Me - version Minor = 90
 
                 switch (osVersion.Minor)
@@ -416,9 +426,8 @@ namespace prinonia
                     case 0: os_ver = "95"; break;
                     case 10: //there is no switch method for revision
                         {
-                            // Revision is an int, so its text can never equal "2222A", and this
-                            // branch always yields "98".
-                            if (osVersion.Revision.ToString() == "2222A")
+                            // 98SE is build 2222; its "A" is not part of the version number.
+                            if (osVersion.Build == 2222)
                                 os_ver = "98SE";
                             else
                                 os_ver = "98";
@@ -437,6 +446,8 @@ namespace prinonia
                 //XP - version Major = 5 and version Minor = 1
                 //Vista - version Major = 6 and version Minor = 0
                 //7 - version Major = 6 and version Minor = 1
+                //8 - version Major = 6 and version Minor = 2
+                //8.1 - version Major = 6 and version Minor = 3
 
                 switch (osVersion.Major)
                 {
@@ -450,13 +461,16 @@ namespace prinonia
                                 os_ver = "XP";
                         }
                         break;
-                    // Every Major 6 version with a non-zero Minor is labelled "7".
                     case 6:
                         {
                             if (osVersion.Minor == 0)
                                 os_ver = "Vista";
-                            else
+                            else if (osVersion.Minor == 1)
                                 os_ver = "7";
+                            else if (osVersion.Minor == 2)
+                                os_ver = "8";
+                            else
+                                os_ver = "8.1";
                         }
                         break;
                     default:
@@ -513,7 +527,8 @@ namespace prinonia
 
             Graphics g = CreateGraphics();
 
-            g.FillRectangle(new SolidBrush(Color.Black), new Rectangle(startX + 2, y + 2, lenghtX - 1, 1));
+            g.FillRectangle(Brushes.Black, new Rectangle(startX + 2, y + 2, lenghtX - 1, 1));
+            g.Dispose();
         }
 
         private void ShowProgressStart(PaintEventArgs e)
@@ -526,7 +541,7 @@ namespace prinonia
             // of 450 that is 298 * 10 / 100 = 29 px.
             int lenghtX = (width - 2) * 10 / 100;
 
-            e.Graphics.FillRectangle(new SolidBrush(Color.Black), new Rectangle(startX + 2, y + 2, lenghtX, 1));
+            e.Graphics.FillRectangle(Brushes.Black, new Rectangle(startX + 2, y + 2, lenghtX, 1));
         }
     }
 }

@@ -44,7 +44,7 @@ namespace prinonia
             "232",
             ""}, -1);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(formMAIN));
-            this.menu = new System.Windows.Forms.ContextMenuStrip();
+            this.menu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuMM = new System.Windows.Forms.ToolStripMenuItem();
             this.menuWWWrmffm = new System.Windows.Forms.ToolStripMenuItem();
             this.menuWWWrmfmaxxx = new System.Windows.Forms.ToolStripMenuItem();

@@ -79,11 +79,14 @@ namespace prinonia
             Thread splashThread = new Thread(StartSplash);
             splashThread.Start();
 
-            // The constructor waits half a second so the splash thread can create the about form
+            // The constructor waits until the splash thread has created and shown the about form
             // before ShowProgress is called on it.
             if (splashThread.IsAlive)
             {
-                Thread.Sleep(500);
+                while (about == null || !about.IsHandleCreated)
+                {
+                    Thread.Sleep(50);
+                }
 
                 // Without a connection InitializeComponent is never called; the app only shows the
                 // message and exits.
@@ -635,8 +638,12 @@ namespace prinonia
                 }
             }
 
-            // If the cookie is missing, cookForFav stays null, and that decoded null is still
-            // saved as the favourites list.
+            // If the cookie is missing or can't be read, cookForFav stays null and the stored
+            // favourites are kept.
+            if (cookForFav == null)
+            {
+                return;
+            }
             favCookies = System.Web.HttpUtility.UrlDecode(cookForFav);
             registryHelper.SaveFavIDs(favCookies);
 
@@ -659,12 +666,12 @@ namespace prinonia
             string stitle1 = stitle0.Replace("&", "&&&");
             string stitle = string.Empty;
 
-            // Long titles are cut to 64 characters; "&" is tripled because the tray tooltip text
-            // shows it only when doubled.
-            if (stitle1.Length > 64)
+            // Long titles are cut to the tray text's 63 characters; "&" is tripled because the tray
+            // tooltip text shows it only when doubled.
+            if (stitle1.Length > 63)
             {
                 stitle = textHelper.GetArtist(stitle1) + ": " + textHelper.GetTitle(stitle1);
-                stitle = textHelper.SubStringCut(stitle, 64);
+                stitle = textHelper.SubStringCut(stitle, 63);
             }
             else
             {
@@ -678,9 +685,13 @@ namespace prinonia
 
                 if (wantsBalloonTip())
                 {
-                    // The balloon is delayed one second on a thread-pool timer; a new timer is
-                    // made on every title change, and each one disposes the shared field when it
-                    // fires, which may no longer be itself.
+                    // The balloon is delayed one second on a thread-pool timer; a new title
+                    // disposes the timer of the one before, so only the newest balloon shows and
+                    // the timer that fires disposes itself.
+                    if (clockTitleUpdate != null)
+                    {
+                        clockTitleUpdate.Dispose();
+                    }
                     clockTitleUpdate = new System.Threading.Timer(new System.Threading.TimerCallback(clockTitleUpdate_Tick), null, 1000, System.Threading.Timeout.Infinite);
                 }
 
@@ -689,15 +700,19 @@ namespace prinonia
             else
             {
                 this.Text = webtitle;
-                trayIcon.Text = webtitle;
+                trayIcon.Text = webtitle.Length > 63 ? textHelper.SubStringCut(webtitle, 63) : webtitle;
 
                 sname_web = textHelper.GetStationNameNoTitle(webtitle);
             }
             
             // rejestr
             item = menuSTATIONLIST.Items.IndexOf(sname_web);
-            // IndexOf returns -1 when the name parsed from the title is not in the combo list, and
-            // station_ids[-1] then throws; the parsed name must match a station name exactly.
+            // IndexOf returns -1 when the name parsed from the title is not in the combo list, such
+            // as while the page loads; the selected station then stays as it is.
+            if (item == -1)
+            {
+                return;
+            }
             sid_web = allStations.station_ids[item].ToString();
             if (sid_web != sid_glob)
             {
@@ -753,6 +768,8 @@ namespace prinonia
             {
                 e.Graphics.DrawImage(play, playstop_ico_x, playstop_ico_y, 16.0f, 16.0f);
             }
+            stop.Dispose();
+            play.Dispose();
         }
 
         private void menu_MouseMove(object sender, MouseEventArgs e)
@@ -770,6 +787,7 @@ namespace prinonia
             {
                 Cursor = Cursors.Default;
             }
+            path.Dispose();
         }
 
         private void menu_MouseClick(object sender, MouseEventArgs e)
@@ -792,6 +810,7 @@ namespace prinonia
                     menu.Refresh();
                 }
             }
+            path.Dispose();
         }
 
         private void mmBrowser_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
@@ -854,6 +873,7 @@ namespace prinonia
                     maxWidth = newWidthTemp;
                 }
             }
+            g.Dispose();
             return maxWidth;
         }
 

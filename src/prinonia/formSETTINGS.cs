@@ -110,10 +110,16 @@ namespace prinonia
 
         private void formSETTINGS_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is only hidden, so the same instance can be shown
-            // again. Because of this, Close() from OK, Cancel or Escape only hides the form.
-            e.Cancel = true;
-            this.Hide();
+            // A close by the user is cancelled and the form is only hidden, so the same instance
+            // can be shown again. Because of this, Close() from OK, Cancel or Escape only hides the
+            // form, and the checkboxes are read back so that unsaved changes are dropped. An
+            // application exit or Windows shutdown closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+                get_check_boxes_registry();
+            }
         }
 
         private void formSETTINGS_KeyDown(object sender, KeyEventArgs e)

@@ -67,7 +67,7 @@ namespace prinonia
 
         public void SaveFavIDs(string favIDs)
         {
-            // A null list (no favourites cookie in the page) is stored as an empty one.
+            // A null list is stored as an empty one.
             write_registry(Properties.Settings.Default.regArr[6], favIDs ?? string.Empty);
         }
 

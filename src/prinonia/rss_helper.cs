@@ -51,8 +51,8 @@ namespace prinonia
                     if (controlReader.IsStartElement() && controlReader.Name == "item")
                     {
                         // This inner loop walks the nodes of one item until its closing tag.
-                        // Titles and links are added only as they appear, so an item with no link
-                        // leaves the two lists at different lengths and out of step by index.
+                        // An item with no title or no link gets an empty one at its closing tag,
+                        // so the two lists stay in step by index.
                         while (controlReader.Read())
                         {
                             if (controlReader.Name == "title")
@@ -66,12 +66,14 @@ namespace prinonia
                             else if (controlReader.Name == "link")
                             {
                                 rssLink = controlReader.ReadString();
-                                rssLink = rssLink.Replace("\r\n", nothing); rssLink = rssLink.Replace(Environment.NewLine, nothing); rssLink = rssLink.Replace("\r", nothing);
+                                rssLink = rssLink.Replace("\r\n", nothing); rssLink = rssLink.Replace("\n", nothing); rssLink = rssLink.Replace("\r", nothing);
                                 rssLinkArray.Add(rssLink);
 
                             }
                             else if (controlReader.Name == "item" && controlReader.NodeType == XmlNodeType.EndElement)
                             {
+                                while (rssTitleArray.Count < rssLinkArray.Count) rssTitleArray.Add(nothing);
+                                while (rssLinkArray.Count < rssTitleArray.Count) rssLinkArray.Add(nothing);
                                 break;
                             }
 

@@ -100,12 +100,12 @@ namespace prinonia
             try
             {
                 // This ignores varName and always evaluates the page variable cid. If the script
-                // fails, jsVAL stays null and ToString throws.
+                // fails, jsVAL stays null and an empty string is returned.
                 jsVAL = webBrowser.Document.InvokeScript("eval", paramsJS);
             }
             catch (Exception) { }
 
-            return jsVAL.ToString();
+            return Convert.ToString(jsVAL);
         }
 
         public string GetFromPlayerJSVal(WebBrowser webBrowser)
@@ -126,7 +126,7 @@ namespace prinonia
             }
             catch (Exception) { }
 
-            return jsVAL2.ToString();
+            return Convert.ToString(jsVAL2);
         }
 
         public void GetFromPlayerJSFunc(string funcName, WebBrowser webBrowser)

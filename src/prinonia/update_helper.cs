@@ -30,7 +30,7 @@ namespace prinonia
                 {
                     if (controlReader.IsEmptyElement)
                     {
-                        break;
+                        continue;
                     }
                     if (controlReader.IsStartElement() && controlReader.Name == "version")
                     {
