@@ -152,20 +152,8 @@ namespace prinonia.Tests
             Assert.Equal("1.1.0", update.appVersionUp);
             Assert.NotEqual(Settings.Default.appVersion, update.appVersionUp);
 
-            string updateURL = Settings.Default.updateURL;
-            string file = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(file, "<update><notes/><version>1.0.0</version></update>");
-                Settings.Default["updateURL"] = file;
-                update.get_update_details();
-                Assert.Equal("1.0.0", update.appVersionUp);
-            }
-            finally
-            {
-                Settings.Default["updateURL"] = updateURL;
-                File.Delete(file);
-            }
+            ProgramDriver.ReadFromFile("updateURL", "<update><notes/><version>1.0.0</version></update>", update.get_update_details);
+            Assert.Equal("1.0.0", update.appVersionUp);
         }
 
         [Fact]

@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
+using prinonia.Properties;
 
 // Forms share one display and the program keeps static state (the splash, the registry).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,6 +26,26 @@ namespace prinonia.Tests
         public static string Stored(string name)
         {
             return new registry_helper().read_registry(name);
+        }
+
+        /// <summary>
+        /// Runs read with the named URL setting pointed at a file that holds xml, then restores it.
+        /// </summary>
+        public static void ReadFromFile(string setting, string xml, Action read)
+        {
+            object url = Settings.Default[setting];
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, xml);
+                Settings.Default[setting] = file;
+                read();
+            }
+            finally
+            {
+                Settings.Default[setting] = url;
+                File.Delete(file);
+            }
         }
 
         public static formMAIN StartMain()

@@ -1,5 +1,4 @@
 using System.Collections;
-using System.IO;
 using Xunit;
 using prinonia.Properties;
 
@@ -83,25 +82,13 @@ namespace prinonia.Tests
         [Fact]
         public void StationListPassesEmptyElementsAndKeepsIdsWithTheirNames()
         {
-            string stationsURL = Settings.Default.stationsURL;
-            string file = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(file, "<stations><station id=\"228\"><name>A</name></station><station id=\"243\"/>" +
-                    "<station id=\"232\"></station><station id=\"251\"><name>D</name></station></stations>");
-                Settings.Default["stationsURL"] = file;
-                allstations_helper stations = new allstations_helper();
+            allstations_helper stations = new allstations_helper();
 
-                stations.get_station_details();
+            ProgramDriver.ReadFromFile("stationsURL", "<stations><station id=\"228\"><name>A</name></station><station id=\"243\"/>" +
+                "<station id=\"232\"></station><station id=\"251\"><name>D</name></station></stations>", stations.get_station_details);
 
-                Assert.Equal(new ArrayList { "228", "251" }, stations.station_ids);
-                Assert.Equal(new ArrayList { "A", "D" }, stations.station_names);
-            }
-            finally
-            {
-                Settings.Default["stationsURL"] = stationsURL;
-                File.Delete(file);
-            }
+            Assert.Equal(new ArrayList { "228", "251" }, stations.station_ids);
+            Assert.Equal(new ArrayList { "A", "D" }, stations.station_names);
         }
 
         [Fact]
