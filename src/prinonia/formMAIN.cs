@@ -32,7 +32,6 @@ namespace prinonia
         private string favCookies;
 
         private string URLstring = string.Empty;
-        private string URLbrowser = string.Empty;
 
         // Splash Sreen
         // Startup Splash Sreen
@@ -65,7 +64,7 @@ namespace prinonia
         private bool isClosed = false;
         private bool isFromBrowser = false;
         private bool isUpdateBalloonTip;
-        private bool isBaloonTip = false;
+        private bool isBalloonTip = false;
 
         private System.Threading.Timer clockAppUpdate;
         private System.Threading.Timer clockTitleUpdate;
@@ -254,7 +253,7 @@ namespace prinonia
 
         private void listastacji_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = int.Parse(menuSTATIONLIST.SelectedIndex.ToString());
+            int i = menuSTATIONLIST.SelectedIndex;
             string temp_sid = allStations.station_ids[i].ToString();
             sid_glob = temp_sid;
             sname_glob = allStations.station_names[i].ToString();
@@ -309,7 +308,7 @@ namespace prinonia
                 about.Invoke(new System.EventHandler(about.KillMe));
                 about = null;
             }
-            if (!isBaloonTip)
+            if (!isBalloonTip)
             {
                 // The window is not put on top while a balloon tip shows, so the tip is not
                 // covered.
@@ -613,7 +612,7 @@ namespace prinonia
             {
                 // Reading the cookie can throw while the document is not ready; cookies then stays
                 // null and no favourites cookie is found.
-                cookies = mmBrowser.Document.Cookie.ToString();
+                cookies = mmBrowser.Document.Cookie;
             }
             catch
             {}
@@ -879,12 +878,12 @@ namespace prinonia
 
         private void trayIcon_BalloonTipShown(object sender, EventArgs e)
         {
-            isBaloonTip = true;
+            isBalloonTip = true;
         }
 
         private void trayIcon_BalloonTipClosed(object sender, EventArgs e)
         {
-            isBaloonTip = false;
+            isBalloonTip = false;
         }
 
         void MenuItemClickHandler(object sender, EventArgs e)
@@ -1046,8 +1045,8 @@ namespace prinonia
         {
             try
             {
-                // WParam 27 is the Escape key; it hides the window through the same Close path.
-                if (msg.WParam.ToInt32() == 27)
+                // Escape hides the window through the same Close path.
+                if (msg.WParam.ToInt32() == (int)Keys.Escape)
                 {
                     this.Close();
                 }
@@ -1073,7 +1072,7 @@ namespace prinonia
 
         private void swfDelete()
         {
-            string tempCache = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache).ToString();
+            string tempCache = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache);
             if (tempCache == "")
             {
                 return;
@@ -1081,9 +1080,9 @@ namespace prinonia
             // Deletes cached newPlayer*.swf files from all cache subfolders, so each run and each
             // station change fetches the player again.
             string[] fileArray = Directory.GetFiles(tempCache, "newPlayer*.swf", SearchOption.AllDirectories);
-            foreach (string threeOfMany in fileArray)
+            foreach (string swfFile in fileArray)
             {
-                System.IO.FileInfo newFile = new System.IO.FileInfo(threeOfMany);
+                System.IO.FileInfo newFile = new System.IO.FileInfo(swfFile);
                 if (newFile.Exists)
                 {
                     newFile.Delete();
@@ -1120,17 +1119,13 @@ namespace prinonia
 
         private void setCookie(bool browser)
         {
-            const bool fromBrowser = true;
             var url = "http://www.radio-stream.example";
             var cookieName = "dalleren.favourite.stations.1";
             String cookie = null;
 
             if (browser)
             {
-                if (browser == fromBrowser)
-                {
-                    cookie = favCookies;
-                }
+                cookie = favCookies;
             }
             else
             {
