@@ -51,7 +51,7 @@ namespace prinonia
             this.menuWWWrmfclassic = new System.Windows.Forms.ToolStripMenuItem();
             this.menuWWWrmfon = new System.Windows.Forms.ToolStripMenuItem();
             this.menuWWWrmf24 = new System.Windows.Forms.ToolStripMenuItem();
-            this.serparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.separator2 = new System.Windows.Forms.ToolStripSeparator();
             this.menuFAVADDREM = new System.Windows.Forms.ToolStripMenuItem();
             this.menuFAV = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSTATIONLIST = new System.Windows.Forms.ToolStripComboBox();
@@ -85,7 +85,7 @@ namespace prinonia
             this.menuWWWrmfon,
             this.menuWWWrmf24,
             this.menuDISPLAY,
-            this.serparator2,
+            this.separator2,
             this.menuFAVADDREM,
             this.menuFAV,
             this.menuSTATIONLIST,
@@ -160,10 +160,10 @@ namespace prinonia
             this.menuWWWrmf24.MouseEnter += new System.EventHandler(this.menuWWWrmf24_MouseEnter);
             this.menuWWWrmf24.Click += new System.EventHandler(this.menuWWWrmf24_Click);
             // 
-            // serparator2
+            // separator2
             // 
-            this.serparator2.Name = "serparator2";
-            this.serparator2.Size = new System.Drawing.Size(187, 6);
+            this.separator2.Name = "separator2";
+            this.separator2.Size = new System.Drawing.Size(187, 6);
             // 
             // menuFAVADDREM
             // 
@@ -342,10 +342,9 @@ namespace prinonia
         private System.Windows.Forms.ToolStripMenuItem menuWWWrmffm;
         private System.Windows.Forms.ToolStripSeparator separator3;
         private System.Windows.Forms.ToolStripComboBox menuSTATIONLIST;
-        private System.Windows.Forms.ToolStripSeparator serparator2;
+        private System.Windows.Forms.ToolStripSeparator separator2;
         private System.Windows.Forms.ToolStripMenuItem menuMM;
         private System.Windows.Forms.ToolStripMenuItem menuABOUT;
-        private System.Windows.Forms.ToolStripMenuItem menuCHOOSESTATION;
         private System.Windows.Forms.ToolStripMenuItem menuSETTINGS;
         private System.Windows.Forms.ToolStripMenuItem menuFAV;
         private System.Windows.Forms.ToolStripMenuItem menuFAVADDREM;
