@@ -16,7 +16,7 @@ namespace prinonia
     public class formABOUT : Form
     {
         private System.ComponentModel.IContainer components;
-        private int w_w, w_h; //width width, width height
+        private int w_w, w_h; //window width, window height
         private int bar_y;
         private GraphicsPath rect_support;
         private GraphicsPath rect_www_mm;
@@ -95,12 +95,11 @@ namespace prinonia
         {
             base.OnPaint(e);
 
-            Font font_5 = new Font("Tahoma", 7, FontStyle.Regular); //font_size = 7
-            Font font_1 = new Font("Tahoma", 8, FontStyle.Regular); //font_size = 1x8
-            Font font_2 = new Font("Tahoma", 9, FontStyle.Regular); //font_size = 2x9
-            Font font_3 = new Font("Tahoma", 10, FontStyle.Regular); //font_size = 3x10
+            Font font_7 = new Font("Tahoma", 7, FontStyle.Regular);
+            Font font_8 = new Font("Tahoma", 8, FontStyle.Regular);
+            Font font_9 = new Font("Tahoma", 9, FontStyle.Regular);
+            Font font_10 = new Font("Tahoma", 10, FontStyle.Regular);
             SolidBrush drawBrush_b = new SolidBrush(Color.Black);
-            SolidBrush drawBrush_g = new SolidBrush(Color.Gold);
             StringFormat sFormat = new StringFormat();
             sFormat.Alignment = StringAlignment.Center;
             sFormat.LineAlignment = StringAlignment.Center;
@@ -117,41 +116,41 @@ namespace prinonia
 
             //WWW ObtaNia
             string w_app = Properties.Settings.Default.appName + " " + Properties.Settings.Default.appVersion;
-            float p_x_app = p_x(e, w_app, font_3);
-            float p_y_app = p_h(e, w_app, font_3);
-            float p_w_app = p_w(e, w_app, font_3);
+            float p_x_app = p_x(e, w_app, font_10);
+            float p_h_app = p_h(e, w_app, font_10);
+            float p_w_app = p_w(e, w_app, font_10);
 
             //WWW RMFFM
             string w_mm = Properties.Settings.Default.appRmffm;
-            float p_x_mm = p_x(e, w_mm, font_2);
-            float p_y_mm = p_h(e, w_mm, font_2);
-            float p_w_mm = p_w(e, w_mm, font_2);
+            float p_x_mm = p_x(e, w_mm, font_9);
+            float p_h_mm = p_h(e, w_mm, font_9);
+            float p_w_mm = p_w(e, w_mm, font_9);
 
             //WWW DORRARIO
             string w_drj = Properties.Settings.Default.appDorrario;
-            float p_x_drj = p_x(e, w_drj, font_5);
-            float p_y_drj = p_h(e, w_drj, font_5);
-            float p_w_drj = p_w(e, w_drj, font_5);
+            float p_x_drj = p_x(e, w_drj, font_7);
+            float p_h_drj = p_h(e, w_drj, font_7);
+            float p_w_drj = p_w(e, w_drj, font_7);
 
             //WWW Support data
             string w_email = Properties.Settings.Default.appSupport;
-            float p_x_email = p_x(e, w_email, font_2);
-            float p_y_email = p_h(e, w_email, font_2);
-            float p_w_email = p_w(e, w_email, font_2);
+            float p_x_email = p_x(e, w_email, font_9);
+            float p_h_email = p_h(e, w_email, font_9);
+            float p_w_email = p_w(e, w_email, font_9);
 
             //OSInfo
             string w_os = getOSLegacy();
-            float p_x_os = p_x(e, w_os, font_1);
-            float p_y_os = p_h(e, w_os, font_1);
-            float p_w_os = p_w(e, w_os, font_1);
+            float p_x_os = p_x(e, w_os, font_8);
+            float p_h_os = p_h(e, w_os, font_8);
+            float p_w_os = p_w(e, w_os, font_8);
 
 
             //Copyright data
             int x = DateTime.Now.Year;
             string copyData = Properties.Settings.Default.appCopyright + " " + x.ToString() + " " + Properties.Settings.Default.appRmffm;
-            float p_x_copy = p_x(e, copyData, font_1);
-            float p_y_copy = p_h(e, copyData, font_1);
-            float p_w_copy = p_w(e, copyData, font_1);
+            float p_x_copy = p_x(e, copyData, font_8);
+            float p_h_copy = p_h(e, copyData, font_8);
+            float p_w_copy = p_w(e, copyData, font_8);
 
             //Rects
 
@@ -159,7 +158,7 @@ namespace prinonia
             float x_app = p_x_app;
             float y_app = 10;
             float width_app = p_w_app;
-            float height_app = p_y_app;
+            float height_app = p_h_app;
 
             RectangleF rectStr_app = new RectangleF(x_app, y_app, width_app, height_app); //Draw INFO RECT
 
@@ -180,7 +179,7 @@ namespace prinonia
             float y_mm = y_app + height_app + 10;
             float x_mm = p_x_mm;
             float width_mm = p_w_mm;
-            float height_mm = p_y_mm;
+            float height_mm = p_h_mm;
 
             RectangleF rectStr_mm = new RectangleF(x_mm, y_mm, width_mm, height_mm);
 
@@ -188,15 +187,15 @@ namespace prinonia
             float y_drj = y_mm + 10 + height_mm;
             float x_drj = p_x_drj;
             float width_drj = p_w_drj;
-            float height_drj = p_y_drj;
+            float height_drj = p_h_drj;
 
             RectangleF rectStr_drj = new RectangleF(x_drj, y_drj, width_drj, height_drj);
 
             //w_support
-            float y_support = ClientSize.Height - 10 - p_y_copy - 10 - p_y_os - 20 - p_y_email;
+            float y_support = ClientSize.Height - 10 - p_h_copy - 10 - p_h_os - 20 - p_h_email;
             float x_support = p_x_email;
             float width_support = p_w_email;
-            float height_support = p_y_email;
+            float height_support = p_h_email;
 
             RectangleF rectStr_email = new RectangleF(x_support, y_support, width_support, height_support); //Draw INFO RECT
 
@@ -215,21 +214,21 @@ namespace prinonia
 
 
             //w_os
-            float y_os = ClientSize.Height - 10 - p_y_copy - 10 - p_y_os;
+            float y_os = ClientSize.Height - 10 - p_h_copy - 10 - p_h_os;
             // The top of the OS line is kept as the row for the progress bar. On the splash, where
             // the OS text is not drawn, the bar takes its place.
             bar_y = (int)y_os;
             float x_os = p_x_os;
             float width_os = p_w_os;
-            float height_os = p_y_os;
+            float height_os = p_h_os;
 
             RectangleF rectStr_os = new RectangleF(x_os, y_os, width_os, height_os);
 
             //w_copyRight
-            float y_copy = ClientSize.Height - 10 - p_y_copy;
+            float y_copy = ClientSize.Height - 10 - p_h_copy;
             float x_copy = p_x_copy;
             float width_copy = p_w_copy;
-            float height_copy = p_y_copy;
+            float height_copy = p_h_copy;
 
             RectangleF rectStr_copy = new RectangleF(x_copy, y_copy, width_copy, height_copy);
 
@@ -239,20 +238,20 @@ namespace prinonia
 
             e.Graphics.DrawImage(bitPicCenter, p_x_pic, p_y_pic);
 
-            e.Graphics.DrawString(w_app, font_3, drawBrush_b, rectStr_app, sFormat);
-            e.Graphics.DrawString(w_mm, font_2, drawBrush_b, rectStr_mm, sFormat);
+            e.Graphics.DrawString(w_app, font_10, drawBrush_b, rectStr_app, sFormat);
+            e.Graphics.DrawString(w_mm, font_9, drawBrush_b, rectStr_mm, sFormat);
             
-            e.Graphics.DrawString(w_drj, font_5, drawBrush_b, rectStr_drj, sFormat);
+            e.Graphics.DrawString(w_drj, font_7, drawBrush_b, rectStr_drj, sFormat);
 
-            e.Graphics.DrawString(w_email, font_2, drawBrush_b, rectStr_email, sFormat);
+            e.Graphics.DrawString(w_email, font_9, drawBrush_b, rectStr_email, sFormat);
 
 	        //No Splash
             if (!isSplash)
             {
-                e.Graphics.DrawString(w_os, font_1, drawBrush_b, rectStr_os, sFormat);
+                e.Graphics.DrawString(w_os, font_8, drawBrush_b, rectStr_os, sFormat);
             }
 
-            e.Graphics.DrawString(copyData, font_1, drawBrush_b, rectStr_copy, sFormat);
+            e.Graphics.DrawString(copyData, font_8, drawBrush_b, rectStr_copy, sFormat);
 
             //hover
             if (isHoverWwwApp)
@@ -275,33 +274,30 @@ namespace prinonia
                 e.Graphics.DrawRectangle(Pens.Black, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             }
 
-            font_5.Dispose(); font_1.Dispose(); font_2.Dispose(); font_3.Dispose();
-            drawBrush_b.Dispose(); drawBrush_g.Dispose(); sFormat.Dispose(); bitPicCenter.Dispose();
+            font_7.Dispose(); font_8.Dispose(); font_9.Dispose(); font_10.Dispose();
+            drawBrush_b.Dispose(); sFormat.Dispose(); bitPicCenter.Dispose();
         }
 
         //PAINT functions
 
         private float p_x(PaintEventArgs e, string text, Font font_size)
         {
-            SizeF size = new SizeF();
-            size = e.Graphics.MeasureString(text, font_size);
-            float x = (float)(w_w - size.Width) / 2;
+            SizeF size = e.Graphics.MeasureString(text, font_size);
+            float x = (w_w - size.Width) / 2;
             return x;
         }
 
         private float p_h(PaintEventArgs e, string text, Font font_size)
         {
-            SizeF size = new SizeF();
-            size = e.Graphics.MeasureString(text, font_size);
-            float h = (float)size.Height;
+            SizeF size = e.Graphics.MeasureString(text, font_size);
+            float h = size.Height;
             return h;
         }
 
         private float p_w(PaintEventArgs e, string text, Font font_size)
         {
-            SizeF size = new SizeF();
-            size = e.Graphics.MeasureString(text, font_size);
-            float w = (float)(size.Width);
+            SizeF size = e.Graphics.MeasureString(text, font_size);
+            float w = size.Width;
             return w;
         }
 
@@ -494,9 +490,9 @@ namespace prinonia
             string os_servicePack = Environment.OSVersion.ServicePack;
 
             if (os_servicePack != null &&
-                os_servicePack.ToString() != "" &&
-                os_servicePack.ToString() != " ")
-                return os_servicePack.ToString();
+                os_servicePack != "" &&
+                os_servicePack != " ")
+                return os_servicePack;
             else
                 return "";
         }
@@ -523,25 +519,25 @@ namespace prinonia
             int startX = (ClientSize.Width - width) / 2;
             // The integer maths truncates toward zero. At 0 percent the length becomes -1 after
             // the subtraction below.
-            int lenghtX = (width - 2) * percentage / 100;
+            int lengthX = (width - 2) * percentage / 100;
 
             Graphics g = CreateGraphics();
 
-            g.FillRectangle(Brushes.Black, new Rectangle(startX + 2, y + 2, lenghtX - 1, 1));
+            g.FillRectangle(Brushes.Black, new Rectangle(startX + 2, y + 2, lengthX - 1, 1));
             g.Dispose();
         }
 
         private void ShowProgressStart(PaintEventArgs e)
         {
-            int y = (int)bar_y;
+            int y = bar_y;
 
             int width = ClientSize.Width - 150;
             int startX = (ClientSize.Width - width) / 2;
             // The initial bar is redrawn on every splash paint at a fixed 10 percent: with a width
             // of 450 that is 298 * 10 / 100 = 29 px.
-            int lenghtX = (width - 2) * 10 / 100;
+            int lengthX = (width - 2) * 10 / 100;
 
-            e.Graphics.FillRectangle(Brushes.Black, new Rectangle(startX + 2, y + 2, lenghtX, 1));
+            e.Graphics.FillRectangle(Brushes.Black, new Rectangle(startX + 2, y + 2, lengthX, 1));
         }
     }
 }
