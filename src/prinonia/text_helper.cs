@@ -76,7 +76,7 @@ namespace prinonia
 
                 for (int i = 0; i < wordsEnd; i++)
                 {
-                    dotStr = dotStr + stringLong[i].ToString() + " ";
+                    dotStr = dotStr + stringLong[i] + " ";
                 }
 
                 str = dotStr.Trim() + "...";
@@ -89,9 +89,7 @@ namespace prinonia
 
         public string GetFromPlayerJSVar(string varName, WebBrowser webBrowser)
         {
-            string varNameJS = String.Empty;
-
-            varNameJS = "cid";
+            string varNameJS = "cid";
 
             object[] paramsJS = { varNameJS };
 
@@ -110,11 +108,7 @@ namespace prinonia
 
         public string GetFromPlayerJSVal(WebBrowser webBrowser)
         {
-            //Proper version (return a string)
-
-            string varNameJS = String.Empty;
-
-            varNameJS = "cid";
+            string varNameJS = "cid";
 
             object[] paramsJS2 = { varNameJS };
 
@@ -131,22 +125,18 @@ namespace prinonia
 
         public void GetFromPlayerJSFunc(string funcName, WebBrowser webBrowser)
         {
-            string funcNameJS = funcName;
-
             // The function is always called with the single argument "/".
             object[] paramsJS = { "/" };
 
             try
             {
-                webBrowser.Document.InvokeScript(funcNameJS, paramsJS);
+                webBrowser.Document.InvokeScript(funcName, paramsJS);
             }
             catch (Exception) { }
         }
 
         public bool GetFromPlayerJSFuncBool(string funcName, WebBrowser webBrowser)
         {
-            string funcNameJS = funcName;
-
             object[] paramsJS = { "" };
 
             bool clicked = false;
@@ -155,7 +145,7 @@ namespace prinonia
             {
                 // A non-bool result makes the cast throw, and that exception is caught, so false
                 // is returned both for failure and for a real false.
-                clicked = (bool)webBrowser.Document.InvokeScript(funcNameJS, paramsJS);
+                clicked = (bool)webBrowser.Document.InvokeScript(funcName, paramsJS);
             }
             catch (Exception) { }
 
@@ -165,7 +155,7 @@ namespace prinonia
         public void GetFromPlayerJSFunc2(string funcName, WebBrowser webBrowser)
         {
             // The argument is evaluated as a JavaScript expression, not called by name.
-            object[] paramsJS = { funcName }; //funcNameJS
+            object[] paramsJS = { funcName };
 
             try
             {
@@ -176,7 +166,7 @@ namespace prinonia
 
         public int GetFromPlayerJSFunc3(string funcName, WebBrowser webBrowser)
         {
-            object[] paramsJS = { funcName }; //funcNameJS
+            object[] paramsJS = { funcName };
 
             string param = null;
             try
