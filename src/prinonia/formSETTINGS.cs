@@ -53,17 +53,17 @@ namespace prinonia
         {
             // The loop relies on the checkbox TabIndex values 0 to 3 matching the order of regArr.
             // If a checkbox is renumbered in the designer, it writes to the wrong registry value.
-            foreach (var control in this.Controls)
+            foreach (Control control in this.Controls)
             {
                 if (control is CheckBox)
                 {
                     if ((control as CheckBox).Checked == true)
                     {
-                        registryHelper.write_registry(Properties.Settings.Default.regArr[((Control)control).TabIndex], "true");
+                        registryHelper.write_registry(Properties.Settings.Default.regArr[control.TabIndex], "true");
                     }
                     else
                     {
-                        registryHelper.write_registry(Properties.Settings.Default.regArr[((Control)control).TabIndex], "false");
+                        registryHelper.write_registry(Properties.Settings.Default.regArr[control.TabIndex], "false");
 
                     }
 
@@ -86,13 +86,13 @@ namespace prinonia
 
         private void get_check_boxes_registry()
         {
-            foreach (var control in this.Controls)
+            foreach (Control control in this.Controls)
             {
                 if (control is CheckBox)
                 {
                     // Any value other than the exact string "true", including a value that is
                     // missing, leaves the checkbox unchecked.
-                    if (registryHelper.read_registry(Properties.Settings.Default.regArr[((Control)control).TabIndex]) == "true")
+                    if (registryHelper.read_registry(Properties.Settings.Default.regArr[control.TabIndex]) == "true")
                     {
                         (control as CheckBox).Checked = true;
                     }
