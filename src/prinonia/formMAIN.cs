@@ -685,8 +685,9 @@ namespace prinonia
                 if (wantsBalloonTip())
                 {
                     // The balloon is delayed one second on a thread-pool timer; a new title
-                    // disposes the timer of the one before, so only the newest balloon shows and
-                    // the timer that fires disposes itself.
+                    // disposes the timer of the one before, so only the newest balloon shows. The
+                    // tick disposes the timer in the field: itself, unless a newer title came in
+                    // just after its balloon was shown.
                     if (clockTitleUpdate != null)
                     {
                         clockTitleUpdate.Dispose();
